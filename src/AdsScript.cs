@@ -16,12 +16,12 @@ public class AdsScript : MonoBehaviour {
     /// </summary>
     public void ShowUnityAd()
     {
-        ZALDATO.GalriTraUtils.THIS.CallShowInterstitial();
+        IMO.GalriTraUtils.THIS.CallShowInterstitial();
     }
 
     public void ShowInterstitial()
     {
-        ZALDATO.GalriTraUtils.THIS.CallShowInterstitial();
+        IMO.GalriTraUtils.THIS.CallShowInterstitial();
     }
 
     public void ShowBanner()
@@ -34,17 +34,17 @@ public class AdsScript : MonoBehaviour {
 
     public void ShowChartboostInterstitial()
     {
-        ZALDATO.GalriTraUtils.THIS.CallShowInterstitial();
+        IMO.GalriTraUtils.THIS.CallShowInterstitial();
     }
 
     public void ShowVungleAd()
     {
-        ZALDATO.GalriTraUtils.THIS.CallShowInterstitial();
+        IMO.GalriTraUtils.THIS.CallShowInterstitial();
     }
 
     public void ShowPriorityAd()
     {
-        ZALDATO.GalriTraUtils.THIS.CallShowInterstitial();
+        IMO.GalriTraUtils.THIS.CallShowInterstitial();
     }
 
     /// <summary>
@@ -52,6 +52,6 @@ public class AdsScript : MonoBehaviour {
     /// </summary>
     public void ShowChartboostRewardVideo()
     {
-        ZALDATO.GalriTraUtils.THIS.CallShowRewardedVideo();
+        IMO.GalriTraUtils.THIS.CallShowRewardedVideo();
     }
 }

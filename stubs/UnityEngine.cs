@@ -30,7 +30,7 @@ namespace UnityEngine
 
         public override bool Equals(object other)
         {
-            return other is Object && this == (Object)other;
+            return ReferenceEquals(this, other);
         }
 
         public override int GetHashCode()
@@ -210,6 +210,8 @@ namespace UnityEngine
             if (started && enabled && Live) Call(methodName);
         }
 
+        /// <summary>Waits are floats, so a small margin lets WaitForSeconds(0.2f) end on the step
+        /// at 0.2 s.</summary>
         internal void Resume()
         {
             foreach (Coroutine coroutine in coroutines.ToArray())
@@ -228,7 +230,7 @@ namespace UnityEngine
     /// <summary>host: the engine's loop over the current scene.</summary>
     public static class Host
     {
-        public const float fixedStep = 0.02f;
+        internal const float fixedStep = 0.02f;
         internal static double time;
         internal static readonly List<GameObject> objects = new List<GameObject>();
 
@@ -343,8 +345,7 @@ namespace UnityEngine
 
         public int GetInteger(string name)
         {
-            int value;
-            return integers.TryGetValue(name, out value) ? value : 0;
+            return integers.GetValueOrDefault(name);
         }
     }
 
@@ -379,8 +380,7 @@ namespace UnityEngine
 
         public static int GetInt(string key)
         {
-            int value;
-            return ints.TryGetValue(key, out value) ? value : 0;
+            return ints.GetValueOrDefault(key);
         }
 
         public static void SetInt(string key, int value)

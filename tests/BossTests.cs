@@ -86,10 +86,7 @@ public class BossTests : SceneTest
         Host.Run(0.02f);
 
         Assert.Equal(1, animator.GetInteger("zlag"));
-        Host.Run(0.66f);
-        Assert.True(zlag != null);
-        Host.Run(0.04f);
-        Assert.True(zlag == null);
+        GoneAfter(zlag, 0.68f);
     }
 
     [Fact]

@@ -42,10 +42,7 @@ public class HazardTests : SceneTest
 
         Assert.Equal(1, bomb.GetComponent<Animator>().GetInteger("bstate"));
         Assert.Equal(new[] { bomb.myclip }, bomb.GetComponent<AudioSource>().played);
-        Host.Run(1.38f);
-        Assert.True(bomb != null);
-        Host.Run(0.04f);
-        Assert.True(bomb == null);
+        GoneAfter(bomb, 1.4f);
     }
 
     [Fact]
@@ -59,10 +56,7 @@ public class HazardTests : SceneTest
         Host.Run(0.04f);
         Assert.False(particles.enableEmission);
         Assert.Equal(1, bomb.GetComponent<Animator>().GetInteger("bstate"));
-        Host.Run(0.46f);
-        Assert.True(bomb != null);
-        Host.Run(0.04f);
-        Assert.True(bomb == null);
+        GoneAfter(bomb, 0.48f);
     }
 
     [Fact]
@@ -97,10 +91,7 @@ public class HazardTests : SceneTest
         Collide(solid, bomb, "OnCollisionStay2D");
 
         Assert.Equal(1, animator.GetInteger("cr"));
-        Host.Run(0.26f);
-        Assert.True(breakable != null);
-        Host.Run(0.04f);
-        Assert.True(breakable == null);
+        GoneAfter(breakable, 0.28f);
         Assert.True(solid != null);
     }
 

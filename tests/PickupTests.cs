@@ -39,10 +39,7 @@ public class PickupTests : SceneTest
         Assert.Equal("particles(Clone)", pickup.mytrans.gameObject.name);
         Assert.Equal(new Vector3(3, 4, 0), pickup.mytrans.position);
         Assert.False(collider.enabled);
-        Host.Run(0.48f);
-        Assert.True(star != null);
-        Host.Run(0.04f);
-        Assert.True(star == null);
+        GoneAfter(star, 0.5f);
         Assert.True(pickup.mytrans.gameObject != null);
     }
 

@@ -35,6 +35,16 @@ public abstract class SceneTest
         target.SendMessage(message, new Collision2D(other));
     }
 
+    /// <summary>Runs the scene on and checks that the object is removed when that time has
+    /// passed, and not a step before.</summary>
+    protected static void GoneAfter(Object target, float seconds)
+    {
+        Host.Run(seconds - 0.02f);
+        Assert.True(target != null);
+        Host.Run(0.04f);
+        Assert.True(target == null);
+    }
+
     /// <summary>Sets each named GameObject field of the script to a new object of that name.</summary>
     protected static Dictionary<string, GameObject> Assign(object script, params string[] fields)
     {

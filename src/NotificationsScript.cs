@@ -26,7 +26,7 @@ public class NotificationsScript : MonoBehaviour {
 		(	
 			"Title",
 			"This is a local notification", 
-			10,
+			timeInSeconds,
 			"abc",
 			"icon_1024",
 			string.Empty,

@@ -55,7 +55,8 @@ public class addforceonplayer : MonoBehaviour
 	{
 		audioSource.PlayOneShot(buttonsound);		
 		
-		 m_Rigidbody2D.AddForce(new Vector2(x,y));
+		 // Before the player body is found, the pad plays and springs back with no push.
+		 if (m_Rigidbody2D != null) m_Rigidbody2D.AddForce(new Vector2(x,y));
 		 yield return new WaitForSeconds(0.2f);
 		 amin.SetInteger("pressunpress", 0);
 		

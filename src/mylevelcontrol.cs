@@ -12,6 +12,7 @@ public class mylevelcontrol : MonoBehaviour {
 
     public int unlimited;
     GameObject can;
+    bool finished;
     AudioSource mysoure;
     public AudioClip myclip;
     /// <summary>
@@ -161,15 +162,15 @@ public class mylevelcontrol : MonoBehaviour {
         }
 
     /// <summary>
-    /// Fires once per entry of a 2D collider. Leaving and re-entering before the scene changes runs
-    /// the branch again: the sound replays, the interstitial is called again, and a second
-    /// DelaySomething1 starts.
+    /// Fires once per entry of a 2D collider. Only the first entry of the player finishes the
+    /// level; leaving and re-entering before the scene changes does nothing.
     /// </summary>
     void OnTriggerEnter2D(Collider2D col1)
     {
         // Only objects tagged "p" finish the level. Any other collider is ignored.
-        if (col1.gameObject.tag == "p")
+        if (col1.gameObject.tag == "p" && !finished)
         {
+            finished = true;
             // These are separate ifs, not else-ifs. Because the labels are distinct, at most one
             // branch runs per entry.
             if (mytextstring == "level1")
@@ -187,8 +188,7 @@ public class mylevelcontrol : MonoBehaviour {
                 PlayerPrefs.SetInt("counterc1", 0);
                 PlayerPrefs.SetInt("counterc2", 0);
                 PlayerPrefs.SetInt("checkpointvalue", 0);
-                // Clearing "star" here also drives mystarcounter to 0 on the next FixedUpdate. A
-                // repeat entry after that compares 0 against the cached best and writes nothing.
+                // Clearing "star" here also drives mystarcounter to 0 on the next FixedUpdate.
                 PlayerPrefs.SetInt("star", 0);
                 // PlayOneShot lets the clip overlap anything else on the same source. It keeps
                 // playing only until the scene is unloaded.
@@ -349,11 +349,12 @@ public class mylevelcontrol : MonoBehaviour {
                 StartCoroutine(DelaySomething1());
             }
 
-            // This branch clears counters and changes scene the same way as the others, but it
-            // writes no "level12score".
             if (mytextstring == "level12")
             {
-               
+                if (l12s < mystarcounter)
+                {
+                    PlayerPrefs.SetInt("level12score", mystarcounter);
+                }
                 PlayerPrefs.SetInt("counterc1", 0);
                 PlayerPrefs.SetInt("counterc2", 0);
                 PlayerPrefs.SetInt("checkpointvalue", 0);
@@ -528,11 +529,12 @@ public class mylevelcontrol : MonoBehaviour {
                 StartCoroutine(DelaySomething1());
             }
 
-            // Like level12, this branch writes no "level24score" before the reset and scene
-            // change.
             if (mytextstring == "level24")
             {
-                
+                if (l24s < mystarcounter)
+                {
+                    PlayerPrefs.SetInt("level24score", mystarcounter);
+                }
                 PlayerPrefs.SetInt("counterc1", 0);
                 PlayerPrefs.SetInt("counterc2", 0);
                 PlayerPrefs.SetInt("checkpointvalue", 0);
@@ -706,10 +708,12 @@ public class mylevelcontrol : MonoBehaviour {
                 StartCoroutine(DelaySomething1());
             }
 
-            // Like level12, this branch writes no "level36score" before the reset and scene
-            // change.
             if (mytextstring == "level36")
             {
+                if (l36s < mystarcounter)
+                {
+                    PlayerPrefs.SetInt("level36score", mystarcounter);
+                }
                 PlayerPrefs.SetInt("counterc1", 0);
                 PlayerPrefs.SetInt("counterc2", 0);
                 PlayerPrefs.SetInt("checkpointvalue", 0);
@@ -883,22 +887,19 @@ public class mylevelcontrol : MonoBehaviour {
                 StartCoroutine(DelaySomething1());
             }
 
-            // This branch writes no "level48score". It also loads "menusence" at once instead of
-            // through DelaySomething1, so "can" stays active, there is no 2.5-second delay, and
-            // the clip and interstitial start in a scene that is being replaced straight away.
             if (mytextstring == "level48")
             {
-
+                if (l48s < mystarcounter)
+                {
+                    PlayerPrefs.SetInt("level48score", mystarcounter);
+                }
                 PlayerPrefs.SetInt("counterc1", 0);
                 PlayerPrefs.SetInt("counterc2", 0);
                 PlayerPrefs.SetInt("checkpointvalue", 0);
                 PlayerPrefs.SetInt("star", 0);
                 mysoure.PlayOneShot(myclip);
                 IMO.GalriTraUtils.THIS.CallShowInterstitial();
-                // Loads by scene name, so "menusence" must exist with exactly that name in the
-                // build's scene list.
-                Application.LoadLevel("menusence");
-                
+                StartCoroutine(DelaySomething1());
             }
 
             if (mytextstring == "level49")
@@ -937,9 +938,8 @@ public class mylevelcontrol : MonoBehaviour {
 
     /// <summary>
     /// Hides the "can" object, waits 2.5 seconds, then loads the scene that follows the current
-    /// label. Levels 12, 24, 36 and 50 go to "menusence"; every other level N goes to "level" +
-    /// (N+1), e.g. "level13" → "level14". The level48 case below is reached only if this coroutine
-    /// is started elsewhere, because the trigger branch for level48 loads the menu directly.
+    /// label. Levels 12, 24, 36, 48 and 50 go to "menusence"; every other level N goes to "level" +
+    /// (N+1), e.g. "level13" → "level14".
     /// </summary>
     public IEnumerator DelaySomething1()
     {

@@ -54,18 +54,18 @@ public class LevelGoalTests : SceneTest
     }
 
     [Fact]
-    public void ChapterEndsSaveNoScoreAndGoToTheMenu()
+    public void ChapterEndsSaveTheScoreAndGoToTheMenuAfterTheWait()
     {
-        Level("level12", 2);
-        Trigger(goal, Tagged("p"));
-        Host.Run(2.6f);
-        Assert.Equal(0, PlayerPrefs.GetInt("level12score"));
-        Assert.Equal("menusence", Application.loadedLevelName);
-
-        Level("level48", 2);
-        Trigger(goal, Tagged("p"));
-        Assert.Equal("menusence", Application.loadedLevelName);
-        Assert.Equal(0, PlayerPrefs.GetInt("level48score"));
+        foreach (string label in new[] { "level12", "level24", "level36", "level48" })
+        {
+            Application.LoadLevel("test");
+            Level(label, 2);
+            Trigger(goal, Tagged("p"));
+            Assert.Equal(2, PlayerPrefs.GetInt(label + "score"));
+            Assert.Equal("test", Application.loadedLevelName);
+            Host.Run(2.6f);
+            Assert.Equal("menusence", Application.loadedLevelName);
+        }
     }
 
     [Fact]

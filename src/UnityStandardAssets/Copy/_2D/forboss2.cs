@@ -40,6 +40,8 @@ public class forboss2 : MonoBehaviour {
 	}	
 	void  OnCollisionEnter2D (Collision2D col)
 	{
+		// Until the controller is looked up, one second after start, a hit plays nothing.
+		if (mycontroller == null) return;
 		if (col.gameObject.tag == "boss1") 
 		{
 			// A hit in the air with rgoff set to 1 plays pstate 0, then switches to pstate 1 after
